@@ -614,7 +614,7 @@ namespace Sende2UI
 		#endregion
 
 		[STAThread]
-		public static void main(System.String[] args)
+		public static void Main(System.String[] args)
 		{
 			Application.Run(new UI(args));
 		}
