@@ -64,7 +64,6 @@ namespace Sende2UI
 			this.Controls.Add(this.info2);
 			this.Controls.Add(this.progressBar);
 			this.Controls.Add(this.cancelBut);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "ProgressBox";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Progress";
