@@ -58,7 +58,7 @@ public class CoderTests
 	public void TheLogTakesTextOnlyWhileOpen()
 	{
 		M3Encoder encoder = new M3Encoder("Key");
-		string log = System.AppDomain.CurrentDomain.BaseDirectory + "/M3Encoder.log";
+		string log = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "M3Encoder.log");
 		File.Delete(log);
 		encoder.appendToLog("before ");
 		encoder.openLoger();
