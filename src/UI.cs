@@ -945,7 +945,7 @@ namespace Sende2UI
 			pBox.stop = false;	// No need to halt the encodeing.
 			try
 			{
-				System.IO.FileStream fStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+				System.IO.FileStream fStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				long fileLength = fStream.Length;
 				fStream.Close();
 				System.IO.StreamReader reader;
@@ -989,7 +989,7 @@ namespace Sende2UI
 				encoder.appendToLog("Done (" + fileName + " --> " + fileName + ".encoded.\n");
 				return true;
 			}
-			catch(System.IO.IOException e)
+			catch(Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
 			{
 				encoder.appendToLog(e.Message + "\n");
 				MessageBox.Show(e.Message, "Error");
@@ -1013,7 +1013,7 @@ namespace Sende2UI
 			pBox.stop = false;		// No need to halt the encodeing.
 			try
 			{
-				System.IO.FileStream fStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+				System.IO.FileStream fStream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				long fileLength = fStream.Length;
 				fStream.Close();
 				System.IO.StreamReader reader;
@@ -1057,7 +1057,7 @@ namespace Sende2UI
 				decoder.appendToLog("Done (" + fileName + " --> " + fileName + ".decoded.\n");
 				return true;
 			}
-			catch(System.IO.IOException e)
+			catch(Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException)
 			{
 				decoder.appendToLog(e.Message + "\n");
 				MessageBox.Show(e.Message, "Error");
@@ -1226,9 +1226,16 @@ namespace Sende2UI
 			if(openFileDialog.ShowDialog().Equals(DialogResult.OK)) 
 			{
 				this.inputLine.Text = openFileDialog.FileName + " loaded.";
-				System.IO.FileStream fStream = System.IO.File.OpenRead(openFileDialog.FileName);
-				qBox.Enqueue(openFileDialog.FileName, fStream.Length);
-				fStream.Close();
+				try
+				{
+					System.IO.FileStream fStream = System.IO.File.OpenRead(openFileDialog.FileName);
+					qBox.Enqueue(openFileDialog.FileName, fStream.Length);
+					fStream.Close();
+				}
+				catch(Exception ex) when (ex is UnauthorizedAccessException || ex is System.IO.IOException)
+				{
+					MessageBox.Show(ex.Message,"Error!");
+				}
 			}
 
 		}
@@ -1253,11 +1260,11 @@ namespace Sende2UI
 				{
                     try
                     {
-                        fStream = new System.IO.FileStream(fileNames[i], System.IO.FileMode.Open);
+                        fStream = new System.IO.FileStream(fileNames[i], System.IO.FileMode.Open, System.IO.FileAccess.Read);
                         this.qBox.Enqueue(fileNames[i], fStream.Length);
                         fStream.Close();
                     } 
-					catch(UnauthorizedAccessException ex)
+					catch(Exception ex) when (ex is UnauthorizedAccessException || ex is System.IO.IOException)
                     {
                         MessageBox.Show(ex.Message,"Error!");
                     }

@@ -63,12 +63,36 @@ public class UITests
 	}
 
 	[Fact]
-	public void AFileOnTheCommandLineIsEncodedAndDecodedBack()
+	public void AFileOfALoadedFolderOrTheCommandLineIsEncodedAndDecodedBack()
 	{
-		string file = Path.Combine(Path.GetTempPath(), "sende-" + Guid.NewGuid() + ".txt");
+		string dir = Path.Combine(Path.GetTempPath(), "sende-" + Guid.NewGuid());
+		string file = Path.Combine(dir, "a.txt");
+		Directory.CreateDirectory(dir);
 		File.WriteAllText(file, "First line, 1\n\nCaf\u00e9 ~ {x}\n");
-		UI ui = start(file);
-		click(ui, "encBut");
+		UI ui = start();
+		Timer answer = new Timer();		// Takes the folder given in the folder box; closes an error box, so a failure ends the test.
+		answer.Tick += delegate
+		{
+			foreach(Form form in Application.OpenForms)
+				if(form.GetType().Name == "MessageBoxForm")
+				{
+					form.Close();
+					break;
+				}
+				else if(form.AcceptButton != null)
+				{
+					form.AcceptButton.PerformClick();
+					break;
+				}
+		};
+		answer.Start();
+		((FolderBrowserDialog)typeof(UI).GetField("folderBrowserDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ui)).SelectedPath = dir;
+		using(File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))	// Another reader holds it: it still loads and reads.
+		{
+			ui.getDir();
+			click(ui, "encBut");
+		}
+		answer.Stop();
 		Assert.NotEqual(File.ReadAllText(file), File.ReadAllText(file + ".encoded"));
 		ui.Dispose();
 		ui = start(file + ".encoded");
