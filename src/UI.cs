@@ -166,6 +166,7 @@ namespace Sende2UI
 				if(reader.Read() != 126)
 				{
 					MessageBox.Show("Data file is corrupted!", "Data file error.");
+					reader.Close();
 					return false;
 				}
 				reader.BaseStream.Position = 0;
@@ -864,7 +865,10 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void inputLine_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			this.inputLine.Text = e.Data.ToString();
+			if(e.Data.GetDataPresent(DataFormats.FileDrop))
+				this.inputLine.Text = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
+			else
+				this.inputLine.Text = (string)e.Data.GetData(DataFormats.Text);
 		}
 
 
@@ -971,7 +975,7 @@ namespace Sende2UI
 						reader.Close();
 						writer.Close();
 						this.pBox.Hide();
-						decoder.appendToLog("Stoped at " + fileName + "\n");
+						encoder.appendToLog("Stoped at " + fileName + "\n");
 						return false;
 					}
 					s = reader.ReadLine();			//Get a string from the input file.
