@@ -121,7 +121,7 @@ namespace Sende2UI
 		  *  params     : NONE.
 		  *  returns    : NONE.
 		  **********************************************************/
-		new public void readOptionsFromReg()
+		public void readOptionsFromReg()
 		{
 			Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey("Lore");
 
@@ -1076,7 +1076,7 @@ namespace Sende2UI
 		  * ARGS:
 		  * NONE
 		  *****************************************************************/
-		new public void expandUnExpand()
+		public void expandUnExpand()
 		{
 			if(expanded)
 			{
@@ -1225,7 +1225,7 @@ namespace Sende2UI
 		  * These files are also be shown in the input line box.
 		  * NONE
 		  *****************************************************************/
-		new public void getFile()
+		public void getFile()
 		{
 			if(openFileDialog.ShowDialog().Equals(DialogResult.OK)) 
 			{
@@ -1251,7 +1251,7 @@ namespace Sende2UI
 		  * ARGS:
 		  * NONE
 		  *****************************************************************/
-		new public void getDir()
+		public void getDir()
 		{
 			if(folderBrowserDialog.ShowDialog().Equals(DialogResult.OK)) 
 			{
