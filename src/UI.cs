@@ -1119,8 +1119,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void encodeItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.encBut_Click(this, System.EventArgs.Empty);
+			encBut_Click(this, System.EventArgs.Empty);
 		}
 
 
@@ -1133,8 +1132,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void decodeItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.decBut_Click(this, System.EventArgs.Empty);
+			decBut_Click(this, System.EventArgs.Empty);
 		}
 
 
@@ -1148,8 +1146,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void switchItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.switchBut_Click(this, System.EventArgs.Empty);
+			switchBut_Click(this, System.EventArgs.Empty);
 		}
 
 
@@ -1162,8 +1159,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void resetItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.resetBut_Click(this, System.EventArgs.Empty);
+			resetBut_Click(this, System.EventArgs.Empty);
 		}
 
 
@@ -1176,8 +1172,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void lockItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.lockBut_Click(this, System.EventArgs.Empty);
+			lockBut_Click(this, System.EventArgs.Empty);
 		}
 
 
@@ -1189,8 +1184,7 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void aboutItem_Click(object sender, System.EventArgs e)
 		{
-			UI ui = this;
-			ui.aboutBut_Click(this, System.EventArgs.Empty);
+			aboutBut_Click(this, System.EventArgs.Empty);
 		}
 
 
