@@ -384,7 +384,7 @@ namespace Sende2UI
 			this.menuBut.Name = "menuBut";
 			this.menuBut.TabIndex = 10;
 			this.menuBut.Text = "Menu";
-			this.menuBut.Click += new System.EventHandler(this.fileBut_Click);
+			this.menuBut.Click += new System.EventHandler(this.menuBut_Click);
 			this.menuBut.Size = new System.Drawing.Size(40, 16);
 			// 
 			// openFileDialog
@@ -781,15 +781,15 @@ namespace Sende2UI
 		}
 
 
-		///************************ method: fileBut_Click ****************
-		/** description: Show the conrext menu when the file menu button
+		///************************ method: menuBut_Click ****************
+		/** description: Show the conrext menu when the menu button
 		  * was clicked; however, the conrext menu is defined below the
-		  * file menu button so to fix this an offset of 220 pixels in
+		  * menu button so to fix this an offset of 220 pixels in
 		  * x axis and 80 pixels in y axis are addded.
 		  * ARGS:
 		  * NONE
 		  *****************************************************************/
-		private void fileBut_Click(object sender, System.EventArgs e)
+		private void menuBut_Click(object sender, System.EventArgs e)
 		{
 			contextMenu.Show(menuBut, new System.Drawing.Point(menuBut.Left - 220, menuBut.Top - 80));
 		}
