@@ -722,14 +722,13 @@ namespace Sende2UI
 		  *****************************************************************/
 		private void resetBut_Click(object sender, System.EventArgs e)
 		{
-			string CodeWord = codeWord.Text;
-			if(CodeWord.Equals("author"))
+			if(codeWord.Text.Equals("author"))
 			{
 				inputLine.Text = "Made by Sam Sample.";
 				return;
 			}
-			encoder.reset(CodeWord);
-			decoder.reset(CodeWord);
+			encoder.reset(codeWord.Text);
+			decoder.reset(codeWord.Text);
 			inputLine.Text = encoder.ToString();
 			outputLine.Text = decoder.ToString();
 			this.fileFlag = false;
